@@ -33,7 +33,7 @@ namespace Plugin.Extension.Tests
         }
 
         [Fact]
-        public void OtherLevelsGoToWarnAndOnlyErrorKeepsException()
+        public void LevelsMapToHostLogAndOnlyErrorAndFatalKeepException()
         {
             var log = HostLog(null, logger => {
                 logger.Debug("debug");
@@ -41,7 +41,7 @@ namespace Plugin.Extension.Tests
                 logger.Warning(new Exception("lost"), "warning");
                 logger.Error("error");
             });
-            Assert.Equal(new[] { "WARN debug", "WARN fatal", "WARN warning", "ERROR error" }, log);
+            Assert.Equal(new[] { "INFO debug", "ERROR fatal System.Exception: lost", "WARN warning", "ERROR error" }, log);
         }
     }
 }

@@ -18,13 +18,13 @@ namespace Plugin.Extension.LogEventSinks
             // A null format provider makes rendering fall back to the current culture.
             var message = logEvent.RenderMessage(_formatProvider);
 
-            // Only Error events carry their exception across; an exception attached to a Warning
-            // or Information event is dropped.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null) {
+            // Only Error and Fatal events carry their exception across; an exception attached to a
+            // lower level event is dropped.
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null) {
                 PluginContext.Log.Error(message, logEvent.Exception);
-            } else if (logEvent.Level == LogEventLevel.Error) {
+            } else if (logEvent.Level >= LogEventLevel.Error) {
                 PluginContext.Log.Error(message);
-            } else if (logEvent.Level == LogEventLevel.Information) {
+            } else if (logEvent.Level <= LogEventLevel.Information) {
                 PluginContext.Log.Info(message);
             } else {
                 PluginContext.Log.Warn(message);
